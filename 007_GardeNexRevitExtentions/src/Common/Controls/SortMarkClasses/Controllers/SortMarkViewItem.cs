@@ -1,0 +1,27 @@
+namespace GardeNex.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
+{
+    /// <summary>
+    /// Every mark and sort position is held as text; nothing here checks or orders them.
+    /// </summary>
+    public class SortMarkViewItem
+    {
+        public string CurrentMark { get; set; }
+
+        public string NewMark { get; set; }
+
+        public string SortMarkId { get; set; }
+
+        public string LastSortMarkId { get; set; }
+
+        public string CalculatedSortMarkId { get; set; }
+
+        public string LastCalculatedSortMarkId { get; set; }
+
+        public override string ToString()
+        {
+            // Null properties print as nothing after their label instead of throwing.
+            return $"CurrentMark : {CurrentMark}, New Mark : {NewMark}, Sort Mark Id : {SortMarkId}, Last Sort Mark Id : {LastSortMarkId}, Calculated Index : {CalculatedSortMarkId}, Last Calculated Index : {LastCalculatedSortMarkId}";
+        }
+    }
+
+}

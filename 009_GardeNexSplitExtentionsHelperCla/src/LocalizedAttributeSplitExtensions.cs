@@ -1,0 +1,32 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Ac.Mui;
+
+namespace GardeNex.SplitExtentions.HelperClasses;
+
+public class LocalizedAttributeSplitExtensions : DescriptionAttribute
+{
+    private readonly string _defaultValue;
+        
+    private readonly string _postfix;
+    private readonly string _prefix;
+
+    public LocalizedAttributeSplitExtensions(string displayNameKey, string defaultValue,string prefix,string postfix) : base(displayNameKey)
+    {
+        _defaultValue = defaultValue;
+        _prefix = prefix;
+        _postfix = postfix;
+        
+    }
+    
+    /// <summary>
+    /// Empty prefix and postfix leave the looked-up text unchanged.
+    /// </summary>
+    public LocalizedAttributeSplitExtensions(string displayNameKey, string defaultValue) : this(displayNameKey, defaultValue,"","") { }
+
+    /// <summary>
+    /// DescriptionValue holds the key given to the base; the text is looked up again on every read,
+    /// then wrapped in prefix and postfix.
+    /// </summary>
+    public override string Description => _prefix+Ac.Mui.Localization.GetString(DescriptionValue, _defaultValue)+_postfix;
+}
