@@ -1,7 +1,6 @@
 using GardeNex.CncUtils.Model;
 using GardeNex.CncUtils.Model.FileNamimg.Providers;
 using Autodesk.Revit.DB;
-using static GardeNex.Revit.Extentions.Categories;
 
 namespace GardeNex.CncWood.Service.CncDataFormat
 {

@@ -1,18 +1,8 @@
 using GardeNex.ElementUtils;
-using GardeNex.ElementExtentions.StorageClasses.Primary;
-using GardeNex.ElementExtentions.StorageClasses.Primary.SubClasses;
-using GardeNex.Geometry.Utilities;
 using GardeNex.Geometry;
-using GardeNex.ElementExtentions.StorageClasses.HVAC;
-using GardeNex.Utilities.StorageClasses;
-using GardeNex.MapObjectTypes;
-using GardeNex.ConversionPoints;
-using GardeNex.Utilities.ExtentionMethods;
-using GardeNex.Utilities;
 using System.ComponentModel;
 using GardeNex.ElementExtentions.GlobalConstants;
 using Autodesk.Revit.DB;
-using GardeNex.UserInterface;
 
 namespace GardeNex.ElementExtentions.StorageClasses.CNC.DataClasses
 {

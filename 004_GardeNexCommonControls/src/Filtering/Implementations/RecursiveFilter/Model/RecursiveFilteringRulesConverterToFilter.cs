@@ -7,7 +7,6 @@ using GardeNex.CommonControls.Filtering.Implementations.Persistance;
 
 using GardeNex.Common.Filtering.Interfaces;
 using GardeNex.Common.Filtering.Implementations;
-using GardeNex.Repository.Data.Factory.Interfaces;
 
 namespace GardeNex.CommonControls.Filtering.Implementations.RecursiveFilter.Model
 {

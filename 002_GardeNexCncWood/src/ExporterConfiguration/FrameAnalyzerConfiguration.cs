@@ -1,0 +1,6 @@
+namespace GardeNex.CncWood.ExporterConfiguration
+{
+    public class FrameAnalyzerConfiguration
+    {
+    }
+}

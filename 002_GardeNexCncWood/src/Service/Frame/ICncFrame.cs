@@ -1,0 +1,6 @@
+namespace GardeNex.CncWood.Service.Frame
+{
+    public interface ICncFrame
+    {
+    }
+}

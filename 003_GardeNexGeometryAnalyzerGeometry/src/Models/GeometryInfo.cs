@@ -1,0 +1,10 @@
+namespace GardeNex.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}

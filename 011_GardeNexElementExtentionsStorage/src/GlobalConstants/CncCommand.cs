@@ -1,0 +1,7 @@
+namespace GardeNex.ElementExtentions.GlobalConstants
+{
+    public enum CncCommand
+    {
+        None,
+    }
+}

@@ -1,0 +1,6 @@
+namespace GardeNex.Revit.ExcelReader.Utils;
+
+public interface IArgument<T>
+{
+    T Value { get; }
+}
