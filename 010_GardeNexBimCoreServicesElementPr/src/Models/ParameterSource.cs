@@ -1,0 +1,8 @@
+namespace GardeNex.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        None,
+        Calculated,
+    }
+}
