@@ -27,6 +27,7 @@ namespace GardeNex.BimTreeCore.UI.Grouping
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
             ((ViewModelBase)DataContext).ViewLoaded();
+            ((ViewModelBase)DataContext).Close += CloseView;
             Loaded -= MainView_Loaded;
         }
 

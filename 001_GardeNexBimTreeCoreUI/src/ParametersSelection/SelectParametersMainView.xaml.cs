@@ -24,6 +24,7 @@ namespace GardeNex.BimTreeCore.UI.ParametersSelection
         private void MainView_Loaded(object sender, RoutedEventArgs e)
         {
             ((ViewModelBase)DataContext).ViewLoaded();
+            ((ViewModelBase)DataContext).Close += CloseView;
             Loaded -= MainView_Loaded;
         }
 

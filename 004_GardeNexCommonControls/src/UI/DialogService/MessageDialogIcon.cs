@@ -1,0 +1,13 @@
+namespace GardeNex.CommonControls.UI.DialogService
+{
+    public enum MessageDialogIcon
+    {
+        None,
+        Information,
+        Success,
+        Warning,
+        Error,
+        Question,
+        Exclamation,
+    }
+}

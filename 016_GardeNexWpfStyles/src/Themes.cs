@@ -1,0 +1,30 @@
+namespace GardeNex.Wpf.Styles;
+
+public interface IThemeResources
+{
+}
+
+public class CommonTheme : IThemeResources
+{
+}
+
+public class LightTheme : IThemeResources
+{
+}
+
+public class DarkTheme : IThemeResources
+{
+}
+
+public enum ThemeType
+{
+    Light,
+    Dark,
+}
+
+/// <summary>
+/// Created by Preloader so that this library loads early.
+/// </summary>
+public class WpfStylesPreload
+{
+}
