@@ -43,7 +43,8 @@ namespace GardeNex.Example
     internal class DocumentSearcher : IElementSearcher
     {
         public IEnumerable<Tuple<Element, Transform>> Search(Element host) =>
-            host.Document.Elements.Where(e => e != host && e.Location is LocationCurve).Select(e => Tuple.Create(e, Transform.Identity));
+            new FilteredElementCollector(host.Document).OfClass(typeof(Element)).ToElements()
+                .Where(e => e != host && e.Location is LocationCurve).Select(e => Tuple.Create(e, Transform.Identity));
     }
 
     internal static class Program

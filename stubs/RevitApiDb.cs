@@ -147,7 +147,7 @@ namespace Autodesk.Revit.DB
         private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
         public Document() { Create = new Creation.Document(this); }
         public Creation.Document Create { get; }
-        public IEnumerable<Element> Elements => _elements.Values;
+        internal IEnumerable<Element> Elements => _elements.Values;
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var element) ? element : null;
 
         internal ElementId Register(Element element)
