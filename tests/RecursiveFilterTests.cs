@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GardeNex.Common.Filtering.Implementations;
 using GardeNex.Common.Filtering.Interfaces;
 using GardeNex.CommonControls.Filtering.Implementations.Persistance;
 using GardeNex.CommonControls.Filtering.Implementations.RecursiveFilter.Model;
@@ -48,15 +47,12 @@ namespace GardeNex.Tests
         }
 
         [Fact]
-        public void FailureWhileBuildingASetGivesTheEmptyFilterAtThatDepth()
+        public void FailureWhileBuildingANestedSetIsPassedOnToTheCaller()
         {
             var broken = new RecursiveFilterSetModel { Filters = null };
             var model = new RecursiveFilterSetModel { Filters = { Rule("Material", "Wood") }, RecursiveSets = { broken } };
 
-            Assert.IsType<EmptyFilter<Item>>(RecursiveFilteringRulesConverterToFilter<Item, string>.ConstructRecursiveFilter(broken, Available));
-            var filter = RecursiveFilteringRulesConverterToFilter<Item, string>.ConstructRecursiveFilter(model, Available);
-            Assert.True(filter.Filter(Beam("Wood", 1)));
-            Assert.False(filter.Filter(Beam("Steel", 1)));
+            Assert.ThrowsAny<System.Exception>(() => RecursiveFilteringRulesConverterToFilter<Item, string>.ConstructRecursiveFilter(model, Available));
         }
     }
 }

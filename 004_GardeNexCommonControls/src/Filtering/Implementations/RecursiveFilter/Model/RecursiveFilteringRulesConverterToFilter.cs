@@ -39,8 +39,6 @@ namespace GardeNex.CommonControls.Filtering.Implementations.RecursiveFilter.Mode
                 if (model.RecursiveSets != null)
                     foreach (var recursiveModel in model.RecursiveSets)
                     {
-                        // A failure inside a nested set is caught at that depth, so its empty
-                        // filter is added here and the outer sets carry on.
                         var recursiveFilter = ConstructRecursiveFilter(recursiveModel, availableFilters, filterComposition);
 
                         filterComposition.Filters.Add(recursiveFilter);
@@ -51,9 +49,9 @@ namespace GardeNex.CommonControls.Filtering.Implementations.RecursiveFilter.Mode
             }
             catch(Exception)
             {
+                // A set that cannot be converted is not swapped for a filter that passes every item.
+                throw;
             }
-            // Reached only when an exception was thrown.
-            return new EmptyFilter<TElement>();
         }
     }
 }
