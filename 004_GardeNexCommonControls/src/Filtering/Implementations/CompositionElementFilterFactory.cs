@@ -31,15 +31,4 @@ namespace GardeNex.Common.Filtering.Implementations
             return _operation == BooleanOperation.And ? Filters.All(f => f.Filter(item)) : Filters.Any(f => f.Filter(item));
         }
     }
-
-    /// <summary>
-    /// Passes every item.
-    /// </summary>
-    public class EmptyFilter<T> : IFilter<T>
-    {
-        public bool Filter(T item)
-        {
-            return true;
-        }
-    }
 }
