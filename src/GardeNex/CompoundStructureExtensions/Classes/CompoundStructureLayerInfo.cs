@@ -1,0 +1,6 @@
+namespace GardeNex.CompoundStructureExtensions.Classes
+{
+    public class CompoundStructureLayerInfo
+    {
+    }
+}

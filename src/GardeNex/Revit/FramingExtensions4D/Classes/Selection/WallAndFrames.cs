@@ -1,0 +1,6 @@
+namespace GardeNex.Revit.FramingExtensions4D.Classes.Selection
+{
+    public class WallAndFrames
+    {
+    }
+}

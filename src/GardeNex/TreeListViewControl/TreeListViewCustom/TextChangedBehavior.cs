@@ -1,0 +1,9 @@
+namespace GardeNex.TreeListViewControl.TreeListViewCustom
+{
+    /// <summary>
+    /// Created by Preloader so that its part loads early; it holds nothing of its own.
+    /// </summary>
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GardeNex.Wpf.Controls
+{
+    /// <summary>
+    /// Created by Preloader so that its part loads early; it holds nothing of its own.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
