@@ -14,8 +14,7 @@ public static class SmartBrowserMui
   [MethodImpl( MethodImplOptions.NoInlining )]
   public static string GetString( string mlCode, string defaultValue = "" )
   {
-    var l = Localization.GetString( System.Reflection.Assembly.GetExecutingAssembly(), mlCode, defaultValue );
-    return l;
+    return Localization.GetString( System.Reflection.Assembly.GetExecutingAssembly(), mlCode, defaultValue );
   }
 
   public static void SetControlsText( Control container )
