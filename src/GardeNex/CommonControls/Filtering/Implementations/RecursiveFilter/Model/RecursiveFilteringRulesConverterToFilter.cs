@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 using GardeNex.BimCore.Filtering.ParameterFilters;
@@ -18,40 +17,32 @@ namespace GardeNex.CommonControls.Filtering.Implementations.RecursiveFilter.Mode
             ICompositionFilter<TElement> filterComposition = null
             )
         {
-            try
+
+            // Each call, nested ones included, builds its own composition from its own
+            // set's boolean operation, replacing whatever composition was passed in.
+            filterComposition = new CompositionElementFilterFactory<TElement>().Construct(model.BooleanOperation);
+
+            foreach (var rule in model.Filters)
             {
+                ParameterValueFilter<TElement, TParameter> filter = PersitedFilterWithBooleanOperationManager<TElement, TParameter>.ConvertToParameterValueFilter(availableFilters, rule);
 
-                    // Each call, nested ones included, builds its own composition from its own
-                    // set's boolean operation, replacing whatever composition was passed in.
-                    filterComposition = new CompositionElementFilterFactory<TElement>().Construct(model.BooleanOperation);
+                // Rules that cannot be turned into a parameter-value filter come back null and
+                // are left out.
+                if (filter != null)
+                    filterComposition.Filters.Add(filter);                      
+            }
 
-                foreach (var rule in model.Filters)
+
+            if (model.RecursiveSets != null)
+                foreach (var recursiveModel in model.RecursiveSets)
                 {
-                    ParameterValueFilter<TElement, TParameter> filter = PersitedFilterWithBooleanOperationManager<TElement, TParameter>.ConvertToParameterValueFilter(availableFilters, rule);
+                    var recursiveFilter = ConstructRecursiveFilter(recursiveModel, availableFilters, filterComposition);
 
-                    // Rules that cannot be turned into a parameter-value filter come back null and
-                    // are left out.
-                    if (filter != null)
-                        filterComposition.Filters.Add(filter);                      
+                    filterComposition.Filters.Add(recursiveFilter);
                 }
 
 
-                if (model.RecursiveSets != null)
-                    foreach (var recursiveModel in model.RecursiveSets)
-                    {
-                        var recursiveFilter = ConstructRecursiveFilter(recursiveModel, availableFilters, filterComposition);
-
-                        filterComposition.Filters.Add(recursiveFilter);
-                    }
-
-
-                return filterComposition;
-            }
-            catch(Exception)
-            {
-                // A set that cannot be converted is not swapped for a filter that passes every item.
-                throw;
-            }
+            return filterComposition;
         }
     }
 }
