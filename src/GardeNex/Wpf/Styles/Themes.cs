@@ -21,10 +21,3 @@ public enum ThemeType
     Light,
     Dark,
 }
-
-/// <summary>
-/// Created by Preloader so that this library loads early.
-/// </summary>
-public class WpfStylesPreload
-{
-}

@@ -27,8 +27,4 @@ namespace GardeNex.CncWood.Service.CncDataFormat
 
         public string Provide(Element item) => _nameProvider.Provide(item) + _extension;
     }
-
-    public class LayeredHostM
-    {
-    }
 }

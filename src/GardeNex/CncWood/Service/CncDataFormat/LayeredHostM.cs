@@ -1,0 +1,6 @@
+namespace GardeNex.CncWood.Service.CncDataFormat
+{
+    public class LayeredHostM
+    {
+    }
+}
